@@ -81,6 +81,10 @@ public partial class CombinedDepth : FT.BasePage
                                         divBest5Underlying.Style.Add("Display", "None");                                        
                                     }
                                 }
+                                else
+                                {
+                                    divBest5Underlying.Style.Add("Display", "None");
+                                }
 
                                 if (ds.Tables.Count > 1)
                                 {

@@ -41,11 +41,11 @@ public partial class CombinedDepth : FT.BasePage
 
                 if (Request.QueryString["SD"] != null)
                 {
-                    strActualScripDtls = Request.QueryString["SD"].ToString().Trim();
+                    strActualScripDtls = Request.QueryString["SD"].Trim();
                 }
                 if (Request.QueryString["ScripDescription"] != null)
                 {
-                    strActualScripDesc = Request.QueryString["ScripDescription"].ToString();
+                    strActualScripDesc = Request.QueryString["ScripDescription"];
                 }
 
                 if (strActualScripDtls.Length > 0)

@@ -50,7 +50,7 @@ public partial class CombinedDepth : FT.BasePage
 
                 if (strActualScripDtls.Length > 0)
                 {
-                    arrScripDtls = strActualScripDtls.Split(Convert.ToChar("|"));
+                    arrScripDtls = strActualScripDtls.Split('|');
                     if (arrScripDtls != null && arrScripDtls.Length > 0)
                     {
                         strToken = FT.TradingBL.CommonMethods.FindValue(arrScripDtls, ((int)FT.TradingBL.CommonMethods.ScripDetailsOrdinalPosition.Token).ToString());
@@ -72,7 +72,7 @@ public partial class CombinedDepth : FT.BasePage
                                     strUnderlyingScripDtls = dr["sScripDetails"].ToString();
                                     strUnderlyingScripDesc = dr["sScripDescription"].ToString();
 
-                                    arrScripDtls = strUnderlyingScripDtls.Split(Convert.ToChar("|"));
+                                    arrScripDtls = strUnderlyingScripDtls.Split('|');
 
                                     //Check if exchange is allowed
                                     strMktId = FT.TradingBL.CommonMethods.FindValue(arrScripDtls, ((int)FT.TradingBL.CommonMethods.ScripDetailsOrdinalPosition.Mkt).ToString());
@@ -94,7 +94,7 @@ public partial class CombinedDepth : FT.BasePage
                                         strUnderlyingScripDtls1 = dr["sScripDetails1"].ToString();
                                         strUnderlyingScripDesc1 = dr["sScripDescription1"].ToString();
 
-                                        arrScripDtls = strUnderlyingScripDtls1.Split(Convert.ToChar("|"));
+                                        arrScripDtls = strUnderlyingScripDtls1.Split('|');
 
                                         //Check if exchange is allowed
                                         strMktId = FT.TradingBL.CommonMethods.FindValue(arrScripDtls, ((int)FT.TradingBL.CommonMethods.ScripDetailsOrdinalPosition.Mkt).ToString());
